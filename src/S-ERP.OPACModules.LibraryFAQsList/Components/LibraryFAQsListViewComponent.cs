@@ -16,7 +16,7 @@ namespace GALREVAN.OPACModules.LibraryFAQsList.Components
     {
         private readonly IFaQsRepository _faqRepository;
         public LibraryFAQsListViewComponent(
-            IFaQsRepository fAQRepository,
+            IFaQsRepository faqRepository,
             IServiceProvider serviceProvider,
             IPluginCatalog pluginCatalog,
             IPortalSettingService portalSettingService,
@@ -27,7 +27,7 @@ namespace GALREVAN.OPACModules.LibraryFAQsList.Components
             portalSettingService,
             tenantSetting)
         {
-            _faqRepository = fAQRepository;
+            _faqRepository = faqRepository;
         }
         public async override Task<IViewComponentResult> InvokeAsync(string moduleViewModel)
         {
